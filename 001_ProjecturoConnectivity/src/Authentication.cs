@@ -1,0 +1,34 @@
+using Microsoft.Practices.Unity;
+using Jaltarix.Common;
+using Jaltarix.UserService;
+using Projecturo.Model;
+using System;
+
+namespace Projecturo.Connectivity
+{
+    public class Authentication : IAuthentication
+    {
+        [Dependency]
+        public IUserService UserService { get; set; }
+
+        /// <summary>
+        /// Returns the user from the user service, or null when it returns none.
+        /// </summary>
+        public Jaltarix.UserService.IUser Login(LoginInformation loginInformation, IDataContext context)
+        {
+            if (loginInformation == null)
+            {
+                throw new ArgumentNullException("loginInformation");
+            }
+
+            // Only the username and password are copied into the User sent for login.
+            User user = new User() { Username = loginInformation.Username, Password = loginInformation.Password };
+            Jaltarix.UserService.IUser result = UserService.LoginUser(user, context);
+            if (result != null)
+            {
+                return result;
+            }
+            return null;
+        }
+    }
+}

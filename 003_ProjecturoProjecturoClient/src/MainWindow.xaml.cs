@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+using Microsoft.Windows.Controls;
+
+namespace Projecturo.ProjecturoClient
+{
+    public partial class MainWindow
+    {
+        /// <summary>
+        /// InitializeComponent loads the XAML; it must run before anything touches the window.
+        /// </summary>
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Windows;
+using Projecturo.Model;
+using Projecturo.ProjecturoClient.ViewModel;
+
+namespace Projecturo.ProjecturoClient
+{
+    public partial class App : Application
+    {
+
+        void Application_Startup(object sender, StartupEventArgs e)
+        {
+            View.LoginView loginView = new View.LoginView();
+            ViewModelBase loginViewModel = ViewModelManager.Instance.CreateViewModel(typeof(LoginInformation));
+
+            // Hooked up before the window is shown, so a close request first releases the model
+            // from the manager, then closes the window.
+            loginViewModel.CloseRequested += (d, p) =>
+            {
+                ViewModelManager.Instance.ReleaseViewModel(loginViewModel.ViewModelReference.CurrentViewModelId);
+                loginView.Close();
+            };
+
+            loginView.DataContext = loginViewModel;
+            loginView.Show();
+        }
+    }
+}

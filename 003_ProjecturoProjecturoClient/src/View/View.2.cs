@@ -1,0 +1,35 @@
+using System.Windows;
+using System.Windows.Controls;
+using Projecturo.ProjecturoClient.ViewModel;
+
+namespace Projecturo.ProjecturoClient.View
+{
+    /// <summary>
+    /// Interaction logic for LoginView.xaml
+    /// </summary>
+    public partial class LoginView : Window
+    {
+        public LoginView()
+        {
+            // Builds the window from LoginView.xaml; the login view model becomes DataContext only
+            // afterwards, before Show.
+            InitializeComponent();
+        }
+
+    }
+}
+namespace Projecturo.ProjecturoClient.View
+{
+    /// <summary>
+    /// Interaction logic for DashboardView.xaml
+    /// </summary>
+    public partial class DashboardView : UserControl
+    {
+
+        public DashboardView()
+        {
+            // Loads DashboardView.xaml.
+            InitializeComponent();
+        }
+    }
+}
