@@ -1,6 +1,6 @@
-using Microsoft.Practices.Unity;
-using Jaltarix.Common;
-using Jaltarix.UserService;
+using Unity;
+using Neits.Common;
+using Neits.UserService;
 using Projecturo.Model;
 using System;
 
@@ -14,7 +14,7 @@ namespace Projecturo.Connectivity
         /// <summary>
         /// Returns the user from the user service, or null when it returns none.
         /// </summary>
-        public Jaltarix.UserService.IUser Login(LoginInformation loginInformation, IDataContext context)
+        public Neits.UserService.IUser Login(LoginInformation loginInformation, IDataContext context)
         {
             if (loginInformation == null)
             {
@@ -23,7 +23,7 @@ namespace Projecturo.Connectivity
 
             // Only the username and password are copied into the User sent for login.
             User user = new User() { Username = loginInformation.Username, Password = loginInformation.Password };
-            Jaltarix.UserService.IUser result = UserService.LoginUser(user, context);
+            Neits.UserService.IUser result = UserService.LoginUser(user, context);
             if (result != null)
             {
                 return result;

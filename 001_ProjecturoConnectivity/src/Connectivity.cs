@@ -1,7 +1,7 @@
-using Microsoft.Practices.Unity;
-using Jaltarix.Common;
-using Jaltarix.PersistenceService;
-using Jaltarix.UserService;
+using Unity;
+using Neits.Common;
+using Neits.PersistenceService;
+using Neits.UserService;
 using Projecturo.Model;
 
 namespace Projecturo.Connectivity

@@ -1,4 +1,4 @@
-using Jaltarix.Common;
+using Neits.Common;
 
 namespace Projecturo.Connectivity
 {
@@ -7,6 +7,6 @@ namespace Projecturo.Connectivity
     /// </summary>
     public interface IAuthentication
     {
-        Jaltarix.UserService.IUser Login(Projecturo.Model.LoginInformation loginInformation, IDataContext context);
+        Neits.UserService.IUser Login(Projecturo.Model.LoginInformation loginInformation, IDataContext context);
     }
 }

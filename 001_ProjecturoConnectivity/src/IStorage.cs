@@ -1,5 +1,5 @@
-using Jaltarix.Common;
-using Jaltarix.PersistenceService;
+using Neits.Common;
+using Neits.PersistenceService;
 using System.Collections.Generic;
 
 namespace Projecturo.Connectivity

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Microsoft.Windows.Controls;
 
 namespace Projecturo.ProjecturoClient
 {
