@@ -1,6 +1,11 @@
 #!/bin/bash
-# Builds every project, the WPF client included, then runs the tests.
+# Builds every project, the WPF client included, then runs the tests on the test database
+# projecturo_test, starting the machine's PostgreSQL and creating the role and database as needed.
 set -e
 cd "$(dirname "$0")"
+sql() { runuser -u postgres -- psql -tAc "$1"; }
+pg_ctlcluster 15 main status > /dev/null || pg_ctlcluster 15 main start
+[ "$(sql "select 1 from pg_roles where rolname = 'projecturo'")" = 1 ] || sql "create role projecturo login password 'projecturo'"
+[ "$(sql "select 1 from pg_database where datname = 'projecturo_test'")" = 1 ] || sql "create database projecturo_test owner projecturo"
 dotnet build Projecturo.slnx
 dotnet test Projecturo.slnx --no-build

@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Input;
+using Projecturo.Connectivity;
 using Projecturo.ProjecturoClient.Command;
 using Projecturo.ProjecturoClient.ViewModel;
+using Unity;
 
 namespace Projecturo.ProjecturoClient.ViewModel
 {
@@ -17,6 +19,12 @@ namespace Projecturo.ProjecturoClient.ViewModel
         /// </summary>
         private readonly ViewModelReference viewModelReference = new ViewModelReference();
         public virtual string DisplayName { get; protected set; }
+
+        /// <summary>
+        /// Set by the container that ViewModelManager creates the view model from.
+        /// </summary>
+        [Dependency]
+        public IConnectivity Connectivity { get; set; }
 
 
         private DelegateCommand closeCommand;

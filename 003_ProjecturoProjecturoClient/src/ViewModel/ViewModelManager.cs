@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using Neits.PersistenceService;
+using Neits.UserService;
+using Projecturo.Connectivity;
+using Projecturo.Model;
 using Unity;
 
 namespace Projecturo.ProjecturoClient.ViewModel
@@ -17,6 +21,12 @@ namespace Projecturo.ProjecturoClient.ViewModel
 
         private ViewModelManager()
         {
+            container.RegisterType<IConnectivity, Connectivity.Connectivity>();
+            container.RegisterType<IAuthentication, Authentication>();
+            container.RegisterType<IStorage, Storage>();
+            container.RegisterType<IUserService, UserService>();
+            container.RegisterSingleton<IPersistenceService, PersistenceService>();
+            container.RegisterType<ViewModelBase, LoginViewModel>(typeof(LoginInformation).FullName);
         }
 
         public static ViewModelManager Instance
