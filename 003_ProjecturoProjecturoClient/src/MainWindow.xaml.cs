@@ -1,4 +1,6 @@
 using System.Windows.Controls;
+using Projecturo.Model;
+using Projecturo.ProjecturoClient.ViewModel;
 
 namespace Projecturo.ProjecturoClient
 {
@@ -10,6 +12,8 @@ namespace Projecturo.ProjecturoClient
         public MainWindow()
         {
             InitializeComponent();
+            userManagementView.DataContext = ViewModelManager.Instance.CreateViewModel(typeof(UserManagement));
+            userProfilView.DataContext = ViewModelManager.Instance.CreateViewModel(typeof(UserProfil));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Threading;
 using System.Windows;
 using Projecturo.Model;
 using Projecturo.ProjecturoClient.ViewModel;
@@ -13,10 +14,14 @@ namespace Projecturo.ProjecturoClient
             ViewModelBase loginViewModel = ViewModelManager.Instance.CreateViewModel(typeof(LoginInformation));
 
             // Hooked up before the window is shown, so a close request first releases the model
-            // from the manager, then closes the window.
+            // from the manager, opens the main window after a sign-in, then closes the window.
             loginViewModel.CloseRequested += (d, p) =>
             {
                 ViewModelManager.Instance.ReleaseViewModel(loginViewModel.ViewModelReference.CurrentViewModelId);
+                if (Thread.CurrentPrincipal is User)
+                {
+                    new MainWindow().Show();
+                }
                 loginView.Close();
             };
 

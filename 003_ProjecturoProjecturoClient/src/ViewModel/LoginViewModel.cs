@@ -15,7 +15,6 @@ namespace Projecturo.ProjecturoClient.ViewModel
     {
         private readonly LoginInformation loginInformation = new LoginInformation();
         private DelegateCommand loginCommand;
-        private string message;
 
         public LoginInformation LoginInformation
         {
@@ -25,16 +24,6 @@ namespace Projecturo.ProjecturoClient.ViewModel
         public IList<DataContext> DataContexts { get; private set; }
 
         public DataContext SelectedDataContext { get; set; }
-
-        public string Message
-        {
-            get { return message; }
-            private set
-            {
-                message = value;
-                OnPropertyChanged("Message");
-            }
-        }
 
         public ICommand LoginCommand
         {

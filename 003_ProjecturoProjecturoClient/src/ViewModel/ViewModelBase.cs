@@ -26,6 +26,20 @@ namespace Projecturo.ProjecturoClient.ViewModel
         [Dependency]
         public IConnectivity Connectivity { get; set; }
 
+        private string message;
+        /// <summary>
+        /// What the view tells the user, such as why a sign-in or a save failed.
+        /// </summary>
+        public string Message
+        {
+            get { return message; }
+            protected set
+            {
+                message = value;
+                OnPropertyChanged("Message");
+            }
+        }
+
 
         private DelegateCommand closeCommand;
         public ICommand CloseCommand

@@ -27,6 +27,8 @@ namespace Projecturo.ProjecturoClient.ViewModel
             container.RegisterType<IUserService, UserService>();
             container.RegisterSingleton<IPersistenceService, PersistenceService>();
             container.RegisterType<ViewModelBase, LoginViewModel>(typeof(LoginInformation).FullName);
+            container.RegisterType<ViewModelBase, UserManagementViewModel>(typeof(UserManagement).FullName);
+            container.RegisterType<ViewModelBase, UserProfilViewModel>(typeof(UserProfil).FullName);
         }
 
         public static ViewModelManager Instance
