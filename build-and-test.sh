@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 sql() { runuser -u postgres -- psql -tAc "$1"; }
-pg_ctlcluster 15 main status > /dev/null || pg_ctlcluster 15 main start
+pg_isready -q || pg_ctlcluster 15 main start
 [ "$(sql "select 1 from pg_roles where rolname = 'projecturo'")" = 1 ] || sql "create role projecturo login password 'projecturo'"
 [ "$(sql "select 1 from pg_database where datname = 'projecturo_test'")" = 1 ] || sql "create database projecturo_test owner projecturo"
 dotnet build Projecturo.slnx
