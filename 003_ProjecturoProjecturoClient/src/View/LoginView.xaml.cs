@@ -18,18 +18,3 @@ namespace Projecturo.ProjecturoClient.View
 
     }
 }
-namespace Projecturo.ProjecturoClient.View
-{
-    /// <summary>
-    /// Interaction logic for DashboardView.xaml
-    /// </summary>
-    public partial class DashboardView : UserControl
-    {
-
-        public DashboardView()
-        {
-            // Loads DashboardView.xaml.
-            InitializeComponent();
-        }
-    }
-}

@@ -20,17 +20,4 @@ namespace Projecturo.ProjecturoClient.View
             InitializeComponent();
         }
     }
-
-    /// <summary>
-    /// Interaction logic for UserProfilView.xaml
-    /// </summary>
-    public partial class UserProfilView : UserControl
-    {
-
-
-        public UserProfilView()
-        {
-            InitializeComponent();
-        }
-    }
 }
