@@ -23,12 +23,7 @@ namespace Projecturo.Connectivity
 
             // Only the username and password are copied into the User sent for login.
             User user = new User() { Username = loginInformation.Username, Password = loginInformation.Password };
-            Neits.UserService.IUser result = UserService.LoginUser(user, context);
-            if (result != null)
-            {
-                return result;
-            }
-            return null;
+            return UserService.LoginUser(user, context);
         }
     }
 }

@@ -30,8 +30,8 @@ namespace Projecturo.Connectivity
 			    if (authentication == null) {
                     // BuildUp fills the [Dependency] properties of the resolved object, such as
                     // UserService, before it is cached.
-                    authentication = ((IUnityContainer)UnityContainer).Resolve<IAuthentication>();
-			        authentication = ((IUnityContainer)UnityContainer).BuildUp<IAuthentication>(authentication);
+                    authentication = UnityContainer.Resolve<IAuthentication>();
+			        authentication = UnityContainer.BuildUp<IAuthentication>(authentication);
                 }
 
 				return authentication;
@@ -44,8 +44,8 @@ namespace Projecturo.Connectivity
             {
 				// Same lazy pattern as Authentication; BuildUp sets PersistenceService.
 				if (storage == null) {
-                    storage = ((IUnityContainer)UnityContainer).Resolve<IStorage>();
-					storage = ((IUnityContainer)UnityContainer).BuildUp<IStorage>(storage);
+                    storage = UnityContainer.Resolve<IStorage>();
+					storage = UnityContainer.BuildUp<IStorage>(storage);
 				}
 
 				return storage;
