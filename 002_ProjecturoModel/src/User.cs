@@ -110,7 +110,7 @@ namespace Projecturo.Model
         }
 
         /// <summary>
-        /// Null, empty or blank-free empty roles return false. Otherwise the role name is compared
+        /// Null or empty roles return false. Otherwise the role name is compared
         /// without regard to case after trimming, so " administrator " matches Administrator. Role
         /// Unknown matches the text "Unknown".
         /// </summary>
