@@ -4,7 +4,11 @@
 set -e
 cd "$(dirname "$0")"
 sql() { runuser -u postgres -- psql -tAc "$1"; }
-pg_isready -q || pg_ctlcluster 15 main start
+if ! pg_isready -q; then
+  # With no server running, a socket lock file is left over and may name a live process.
+  pgrep -x postgres >/dev/null || rm -f /var/run/postgresql/.s.PGSQL.5432.lock
+  pg_ctlcluster 15 main start
+fi
 [ "$(sql "select 1 from pg_roles where rolname = 'projecturo'")" = 1 ] || sql "create role projecturo login password 'projecturo'"
 [ "$(sql "select 1 from pg_database where datname = 'projecturo_test'")" = 1 ] || sql "create database projecturo_test owner projecturo"
 dotnet build Projecturo.slnx
